@@ -1,0 +1,21 @@
+namespace Net.Teldelor.ITunesUtil
+{
+    /// <summary>
+    /// Values are single bits, but Search matches exactly one column at a time.
+    /// </summary>
+    public enum MusicInfoColumn
+    {
+        /// <summary>
+        /// タイトル
+        /// </summary>
+        Title = 0x01, // &h01
+        /// <summary>
+        /// アーチスト
+        /// </summary>
+        Artist = 0x02, // &h02
+        /// <summary>
+        /// アルバム
+        /// </summary>
+        Album = 0x04  // &h04
+    }
+}
