@@ -140,7 +140,10 @@ namespace Chutil
         {
             // ShowDialog blocks until the progress form closes.
             prform = new ProcessingForm(1);
+            _iTunesUtil.ClearTrackReading();
+            _iTunesUtil.TrackReading += TrackReading;
             prform.ShowDialog();
+            _musicExplorer.RefreshTreeView();
         }
         #endregion
 

@@ -27,6 +27,7 @@ namespace Chutil {
             TreeNode treeNode2 = new TreeNode("重複トラック");
             TreeNode treeNode3 = new TreeNode("デッドトラック");
             TreeNode treeNode4 = new TreeNode("検索結果");
+            TreeNode treeNode5 = new TreeNode("プレイリスト");
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MusicExplorer));
             this.treeView = new TreeView();
             this.SuspendLayout();
@@ -44,11 +45,14 @@ namespace Chutil {
             treeNode3.Text = "デッドトラック";
             treeNode4.Name = "SearchResult";
             treeNode4.Text = "検索結果";
+            treeNode5.Name = "Playlist";
+            treeNode5.Text = "プレイリスト";
             this.treeView.Nodes.AddRange(new TreeNode[] {
             treeNode1,
             treeNode2,
             treeNode3,
-            treeNode4});
+            treeNode4,
+            treeNode5});
             this.treeView.Size = new Size(192, 248);
             this.treeView.TabIndex = 0;
             this.treeView.AfterSelect += new TreeViewEventHandler(this.treeView_AfterSelect);
@@ -83,9 +87,7 @@ namespace Chutil {
         }
 
         public void RefreshTreeView() {
-            foreach (TreeNode node in treeView.Nodes["Playlist"].Nodes) {
-                node.Remove();
-            }
+            treeView.Nodes["Playlist"].Nodes.Clear();
             TreeNode tnode;
             ITunesUtil itutil = ITunesUtil.Instance;
             foreach (PlaylistInfo playlist in itutil.Playlist) {

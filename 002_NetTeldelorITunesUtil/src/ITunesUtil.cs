@@ -190,6 +190,17 @@ namespace Net.Teldelor.ITunesUtil
         }
 
         /// <summary>
+        /// Releases only COM wrappers; a plain object or null is left alone.
+        /// </summary>
+        private static void ReleaseComObject(object o)
+        {
+            if (o != null && System.Runtime.InteropServices.Marshal.IsComObject(o))
+            {
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(o);
+            }
+        }
+
+        /// <summary>
         /// Starts the player through COM only to ask for its version, and releases it even when the
         /// call throws.
         /// </summary>
@@ -206,7 +217,7 @@ namespace Net.Teldelor.ITunesUtil
             {
                 if (app != null)
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(app);
+                    ReleaseComObject(app);
                 }
             }
 
@@ -470,7 +481,7 @@ namespace Net.Teldelor.ITunesUtil
                     {
                         if (track != null)
                         {
-                            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(track);
+                            ReleaseComObject(track);
                         }
                     }
                 }
@@ -484,7 +495,7 @@ namespace Net.Teldelor.ITunesUtil
             {
                 if (trackcol != null)
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(trackcol);
+                    ReleaseComObject(trackcol);
                 }
             }
 
@@ -522,12 +533,12 @@ namespace Net.Teldelor.ITunesUtil
                 }
                 finally
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(libraryplaylist);
+                    ReleaseComObject(libraryplaylist);
                 }
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(iTunesApp);
+                ReleaseComObject(iTunesApp);
 
                 // ハンドルをクリアするため
                 System.GC.Collect();
@@ -579,7 +590,7 @@ namespace Net.Teldelor.ITunesUtil
                     {
                         if (src != null)
                         {
-                            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(src);
+                            ReleaseComObject(src);
                         }
                     }
                 }
@@ -587,14 +598,14 @@ namespace Net.Teldelor.ITunesUtil
                 {
                     if (pl_col != null)
                     {
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(pl_col);
+                        ReleaseComObject(pl_col);
                     }
                 }
             }
             finally
             {
                 // ハンドルをクリアするため
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(iTunesApp);
+                ReleaseComObject(iTunesApp);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
             }
@@ -795,7 +806,7 @@ namespace Net.Teldelor.ITunesUtil
                     {
                         if (trackcol != null)
                         {
-                            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(trackcol);
+                            ReleaseComObject(trackcol);
                         }
                     }
 
@@ -804,7 +815,7 @@ namespace Net.Teldelor.ITunesUtil
                 {
                     if (libraryplaylist != null)
                     {
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(libraryplaylist);
+                        ReleaseComObject(libraryplaylist);
                     }
                 }
 
@@ -812,7 +823,7 @@ namespace Net.Teldelor.ITunesUtil
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(iTunesApp);
+                ReleaseComObject(iTunesApp);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
             }
@@ -890,7 +901,7 @@ namespace Net.Teldelor.ITunesUtil
                     {
                         if (trackcol != null)
                         {
-                            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(trackcol);
+                            ReleaseComObject(trackcol);
                         }
                     }
 
@@ -899,13 +910,13 @@ namespace Net.Teldelor.ITunesUtil
                 {
                     if (libraryplaylist != null)
                     {
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(libraryplaylist);
+                        ReleaseComObject(libraryplaylist);
                     }
                 }
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(iTunesApp);
+                ReleaseComObject(iTunesApp);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
             }
