@@ -482,7 +482,7 @@ namespace Chutil
 
         private void menuHelpTopic_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, helpProvider.HelpNamespace, HelpNavigator.Topic);
+            Help.ShowHelp(this, helpProvider.HelpNamespace);
         }
 
         private void menuEditSelect_Click(object sender, EventArgs e)

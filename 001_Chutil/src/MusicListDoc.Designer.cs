@@ -114,6 +114,7 @@ namespace Chutil {
             this.Name = "MusicListDoc";
             this.ShowIcon = false;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MusicListDoc_FormClosed);
+            this.VisibleChanged += new System.EventHandler(this.MusicListDoc_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.listView)).EndInit();
             this.dupContextMenu.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -171,6 +171,15 @@ namespace Chutil {
                 MainForm.Instance.MusicStatus = track.Location;
         }
 
+        /// <summary>
+        /// Another tab may have changed the tracks' check marks, so the rows are redrawn when the
+        /// tab is shown.
+        /// </summary>
+        private void MusicListDoc_VisibleChanged(object sender, EventArgs e) {
+            if (Visible)
+                listView.BuildList();
+        }
+
         private void MusicListDoc_FormClosed(object sender, FormClosedEventArgs e) {
             if (TabText.StartsWith("[検索]"))
                 MainForm.Instance.RemoveSearchResult(TabText);
