@@ -127,12 +127,20 @@ namespace Chutil {
             CompilerParameters parameters = new CompilerParameters(
                 new string[] { "System.dll", typeof(TrackInfo).Assembly.Location });
             parameters.GenerateInMemory = true;
-            CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, location);
-            if (results.Errors.HasErrors) {
-                StringBuilder message = new StringBuilder();
+            CompilerResults results = null;
+            StringBuilder message = new StringBuilder();
+            try {
+                results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, location);
                 foreach (CompilerError error in results.Errors) {
-                    message.AppendLine(error.ToString());
+                    if (!error.IsWarning)
+                        message.AppendLine(error.ToString());
                 }
+            }
+            catch (IOException e) {
+                // Mono's compiler throws for a missing file where csc reports an error.
+                message.AppendLine(e.Message);
+            }
+            if (message.Length > 0) {
                 MessageBox.Show(message.ToString(), "スクリプトエラー - chutil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
