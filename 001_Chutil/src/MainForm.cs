@@ -116,7 +116,9 @@ namespace Chutil
 
         private void TrackReading(object sender, TrackEventArgs e)
         {
-            prform.Message = e.TrackInfo.Title + "を処理中";
+            // An empty library raises only the final event, which carries no track.
+            if (e.TrackInfo != null)
+                prform.Message = e.TrackInfo.Title + "を処理中";
             prform.TotalCount = e.TotalCount;
             prform.Count = e.Count;
         }

@@ -17,7 +17,7 @@ namespace Chutil {
 
         public string Message {
             get { return messageLabel.Text; }
-            set { messageLabel.Text = value; Refresh(); }
+            set { messageLabel.Text = value; messageLabel.Refresh(); }
         }
 
         public int TotalCount {

@@ -43,6 +43,19 @@ namespace Chutil.Tests
         }
 
         [Fact]
+        public void AnEmptyLibraryOpens()
+        {
+            Ui.Run(() =>
+            {
+                Start();
+                Library.Write();
+                Ui.Menu("menuEditReloadFromiTunes");
+                Ui.ClickNode("AllTrack");
+                Assert.Equal("0曲", MainForm.Instance.MusicInfo);
+            });
+        }
+
+        [Fact]
         public void ExplorerNodesOpenTabsAndTheStatusBarCountsTheActiveOne()
         {
             Ui.Run(() =>
