@@ -149,48 +149,43 @@ namespace iTunesLib
         }
     }
 
-    class PlaylistCollection : IITPlaylistCollection
+    /// <summary>A collection indexed from 1, as the player's collections are.</summary>
+    class Collection<T>
     {
-        readonly List<IITPlaylist> _items;
+        protected readonly List<T> Items;
 
-        public PlaylistCollection(List<IITPlaylist> items)
+        public Collection(List<T> items)
         {
-            _items = items;
+            Items = items;
         }
 
         public int Count
         {
-            get { return _items.Count; }
+            get { return Items.Count; }
         }
 
-        public IITPlaylist this[int index]
+        public T this[int index]
         {
-            get { return _items[index - 1]; }
+            get { return Items[index - 1]; }
         }
     }
 
-    class TrackCollection : IITTrackCollection
+    class PlaylistCollection : Collection<IITPlaylist>, IITPlaylistCollection
     {
-        readonly List<IITTrack> _items;
-
-        public TrackCollection(List<IITTrack> items)
+        public PlaylistCollection(List<IITPlaylist> items) : base(items)
         {
-            _items = items;
         }
+    }
 
-        public int Count
+    class TrackCollection : Collection<IITTrack>, IITTrackCollection
+    {
+        public TrackCollection(List<IITTrack> items) : base(items)
         {
-            get { return _items.Count; }
-        }
-
-        public IITTrack this[int index]
-        {
-            get { return _items[index - 1]; }
         }
 
         public IITTrack get_ItemByPersistentID(int highID, int lowID)
         {
-            return _items.Find(t => ((Track)t).IdHigh == highID && ((Track)t).IdLow == lowID);
+            return Items.Find(t => ((Track)t).IdHigh == highID && ((Track)t).IdLow == lowID);
         }
     }
 
