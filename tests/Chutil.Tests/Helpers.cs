@@ -60,9 +60,11 @@ namespace Chutil.Tests
         {
             foreach (ToolStripItem item in items)
             {
+                if (item.Name == name)
+                    return item;
                 ToolStripDropDownItem parent = item as ToolStripDropDownItem;
-                ToolStripItem found = item.Name == name || parent == null ? item : MenuItem(parent.DropDownItems, name);
-                if (found != null && found.Name == name)
+                ToolStripItem found = parent == null ? null : MenuItem(parent.DropDownItems, name);
+                if (found != null)
                     return found;
             }
             return null;
