@@ -188,6 +188,7 @@ namespace Chutil
                         doc.RebuildDocument();
                 }
             }
+            dockPanel_ActiveDocumentChanged(this, EventArgs.Empty);
         }
         #endregion
 
@@ -345,8 +346,9 @@ namespace Chutil
                 list = _iTunesUtil.Search(dlg.SearchColumn, dlg.SearchWords, dlg.WordsIncludeFlag);
                 // タブ表示
                 string key = "[検索]" + dlg.SearchWords;
+                if (!ActivateTab(key))
+                    _musicExplorer.AddSearchResult(key, key);
                 CreateNewTabPage(key, list);
-                _musicExplorer.AddSearchResult(key, key);
             }
         }
 

@@ -216,6 +216,8 @@ namespace WeifenLuo.WinFormsUI
         {
             if (handler.Page == null)
                 return;
+            if (_tabs.SelectedTab == handler.Page && _tabs.SelectedIndex < _tabs.TabCount - 1)
+                _tabs.SelectedIndex++;
             _tabs.TabPages.Remove(handler.Page);
             handler.Page = null;
             _documents.Remove((IDockContent)handler.Form);

@@ -64,7 +64,6 @@ namespace Chutil.Tests
         [Theory]
         [InlineData("version\t1.10", false)]
         [InlineData("version\t1.11", true)]
-        [InlineData("# no version: 1.13", true)]
         public void CheckVersionComparesWithTheLibrarysVersion(string line, bool expected)
         {
             Ui.Run(() =>

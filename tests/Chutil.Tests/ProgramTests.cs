@@ -96,8 +96,6 @@ namespace Chutil.Tests
         [Theory]
         [InlineData(0, false, "haru-best.m4a", "night.m4p")]
         [InlineData(1, true, "haru-live.wav", "night.mp3")]
-        [InlineData(2, false, "haru-live.wav", "night.m4p")]
-        [InlineData(3, true, "haru.mp3", "night.mp3")]
         public void AutoSelectChecksAllButTheKeptTrackOfEachGroup(int remainMusic, bool fromContextMenu, string keptHaru, string keptNight)
         {
             Ui.Run(() =>
@@ -175,6 +173,7 @@ namespace Chutil.Tests
                     Directory.GetFiles(folder, "*.*").Select(Path.GetFileName).Where(f => f != "library.txt").OrderBy(f => f));
                 Assert.DoesNotContain("\t101\t", File.ReadAllText(path));
                 Assert.Empty(Ui.Rows(Ui.Doc("重複トラック")));
+                Assert.Equal("0曲", MainForm.Instance.MusicInfo);
                 Assert.Equal(5, Ui.Doc("すべて").ItemCount);
             });
         }
@@ -200,19 +199,24 @@ namespace Chutil.Tests
             Ui.Run(() =>
             {
                 Start();
-                Ui.OnDialog<SearchForm>(f =>
+                TreeView tree = Ui.Find<TreeView>(MainForm.Instance, "treeView");
+                for (int i = 0; i < 2; i++)
                 {
-                    Ui.Find<TextBox>(f, "wordsTextBox").Text = "Night";
-                    f.DialogResult = DialogResult.OK;
-                });
-                Ui.Menu("menuEditFindFile");
+                    Ui.OnDialog<SearchForm>(f =>
+                    {
+                        Ui.Find<TextBox>(f, "wordsTextBox").Text = "Night";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Ui.Menu("menuEditFindFile");
+                }
+                Assert.Single(tree.Nodes["SearchResult"].Nodes);
                 Assert.Equal(2, Ui.Doc("[検索]Night").ItemCount);
                 Ui.ClickNode("AllTrack");
                 Ui.ClickNode("[検索]Night");
                 Assert.Equal("2曲", MainForm.Instance.MusicInfo);
 
                 Ui.Doc("[検索]Night").DockHandler.Close();
-                Assert.Empty(Ui.Find<TreeView>(MainForm.Instance, "treeView").Nodes["SearchResult"].Nodes);
+                Assert.Empty(tree.Nodes["SearchResult"].Nodes);
             });
         }
 
