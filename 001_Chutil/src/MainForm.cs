@@ -145,7 +145,6 @@ namespace Chutil
             _iTunesUtil.ClearTrackReading();
             _iTunesUtil.TrackReading += TrackReading;
             prform.ShowDialog();
-            _musicExplorer.RefreshTreeView();
         }
         #endregion
 
@@ -460,6 +459,7 @@ namespace Chutil
             // Reload re-runs the whole start-up, including the version check, closing all tabs and
             // rereading every track.
             InitApp();
+            _musicExplorer.RefreshTreeView();
         }
 
         public void RemoveSearchResult(string key)

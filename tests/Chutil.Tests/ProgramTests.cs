@@ -36,6 +36,8 @@ namespace Chutil.Tests
                 TreeView tree = Ui.Find<TreeView>(MainForm.Instance, "treeView");
                 Assert.Equal(new[] { "すべて", "重複トラック", "デッドトラック", "検索結果", "プレイリスト" },
                     tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "お気に入り", "ドライブ" },
+                    tree.Nodes["Playlist"].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Ui.Menu("menuEditReloadFromiTunes");
                 Assert.Equal(new[] { "お気に入り", "ドライブ" },
                     tree.Nodes["Playlist"].Nodes.Cast<TreeNode>().Select(n => n.Text));
