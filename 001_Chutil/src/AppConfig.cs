@@ -187,6 +187,10 @@ namespace Chutil
             {
                 foreach (ScriptInfo info in _scriptList)
                 {
+                    if (scriptTitle.Count > 998)
+                    {
+                        break;
+                    }
                     scriptTitle.Add(info.Title);
                     scriptLocation.Add(info.Location);
                 }

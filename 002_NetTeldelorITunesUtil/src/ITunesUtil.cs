@@ -784,6 +784,8 @@ namespace Net.Teldelor.ITunesUtil
 
                             deadtracklist.Remove(track);
 
+                            duptracklistflatten.Remove(track);
+
                             RemoveFromDuplist(track);
 
                             RemoveFromITunes(trackcol, track);
@@ -872,17 +874,18 @@ namespace Net.Teldelor.ITunesUtil
                                 IITTrack currenttrack = trackcol.get_ItemByPersistentID(track.PersistentIdHigh,
                                                                                         track.PersistentIdLow);
 
-                                if (track.Album != null)
+                                // A track that has left the library since it was edited is skipped.
+                                if (currenttrack != null && track.Album != null)
                                 {
                                     currenttrack.Album = track.Album;
                                 }
 
-                                if (track.Title != null)
+                                if (currenttrack != null && track.Title != null)
                                 {
                                     currenttrack.Name = track.Title;
                                 }
 
-                                if (track.Artist != null)
+                                if (currenttrack != null && track.Artist != null)
                                 {
                                     currenttrack.Artist = track.Artist;
                                 }

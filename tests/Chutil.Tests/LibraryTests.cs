@@ -138,18 +138,21 @@ namespace Chutil.Tests
         }
 
         [Fact]
-        public void ApplyModifiedWritesTheTagsOfModifiedTracksOnly()
+        public void ApplyModifiedWritesTheTagsOfModifiedTracksStillInTheLibraryOnly()
         {
             Ui.Run(() =>
             {
                 string path = Library.Sample();
                 ITunesUtil util = ITunesUtil.Instance;
-                TrackInfo modified = Library.Get("Morning"), unmodified = Library.Get("夏の海");
+                TrackInfo modified = Library.Get("Morning"), unmodified = Library.Get("夏の海"), gone = Library.Get("冬の星");
                 modified.Title = "Evening";
                 modified.Artist = "Sunset";
                 modified.Album = "Day Two";
                 unmodified.Title = "秋の海";
                 unmodified.IsModified = false;
+                gone.Title = "冬の月";
+                File.WriteAllLines(path, File.ReadAllLines(path).Where(l => !l.Contains("\t107\t")));
+                util.AddModifiedList(gone);
                 util.AddModifiedList(modified);
                 util.AddModifiedList(unmodified);
                 util.ApplyModified();
