@@ -875,19 +875,22 @@ namespace Net.Teldelor.ITunesUtil
                                                                                         track.PersistentIdLow);
 
                                 // A track that has left the library since it was edited is skipped.
-                                if (currenttrack != null && track.Album != null)
+                                if (currenttrack != null)
                                 {
-                                    currenttrack.Album = track.Album;
-                                }
+                                    if (track.Album != null)
+                                    {
+                                        currenttrack.Album = track.Album;
+                                    }
 
-                                if (currenttrack != null && track.Title != null)
-                                {
-                                    currenttrack.Name = track.Title;
-                                }
+                                    if (track.Title != null)
+                                    {
+                                        currenttrack.Name = track.Title;
+                                    }
 
-                                if (currenttrack != null && track.Artist != null)
-                                {
-                                    currenttrack.Artist = track.Artist;
+                                    if (track.Artist != null)
+                                    {
+                                        currenttrack.Artist = track.Artist;
+                                    }
                                 }
                             }
 
