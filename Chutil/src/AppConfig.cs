@@ -144,13 +144,13 @@ namespace Chutil
             if (Chutil.Properties.Settings.Default.ScriptTitle != null)
             {
                 string location;
-                foreach (string val2 in Chutil.Properties.Settings.Default.ScriptTitle)
+                foreach (string title in Chutil.Properties.Settings.Default.ScriptTitle)
                 {
                     // Locations are taken by the same index as titles, so both collections must be
                     // the same length. A shorter ScriptLocation throws
                     // ArgumentOutOfRangeException, and a null one throws NullReferenceException.
                     location = Chutil.Properties.Settings.Default.ScriptLocation[i];
-                    _scriptList.Add(new ScriptInfo(val2, location));
+                    _scriptList.Add(new ScriptInfo(title, location));
                     i++;
                 }
             }

@@ -308,7 +308,7 @@ namespace Chutil
                 // メニュー表示更新
                 CreateScriptMenuItem();
                 // iTunesリスト更新
-                _iTunesUtil.RebulidTrackList();
+                _iTunesUtil.RebuildTrackList();
                 // 現行ドキュメントのリストを更新
                 RebuildAllDocuments();
             }

@@ -98,7 +98,7 @@ namespace Chutil {
         public void DeleteFile() {
             ITunesUtil itutil = ITunesUtil.Instance;
             itutil.DeleteTrack(_trackList.FindAll(track => track.TmpChecker));
-            itutil.RebulidTrackList();
+            itutil.RebuildTrackList();
         }
 
         public void Replace(string searchText, string replaceText, MusicInfoColumn column, ReplaceRange range) {

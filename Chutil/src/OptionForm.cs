@@ -71,10 +71,10 @@ namespace Chutil {
                 ((ScriptInfo)x).IsActive = (newValue == CheckState.Checked);
                 return newValue;
             });
-            SetTrackInfoList(scriptList);
+            SetScriptList(scriptList);
         }
 
-        private void SetTrackInfoList(List<ScriptInfo> list) {
+        private void SetScriptList(List<ScriptInfo> list) {
             scriptListView.SetObjects(list);
         }
 

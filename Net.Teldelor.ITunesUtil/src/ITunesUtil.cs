@@ -447,7 +447,7 @@ namespace Net.Teldelor.ITunesUtil
             return trackinfo;
         }
 
-        private void ReadAllTracks2(iTunesApp iTunesApp, IITPlaylist libraryplaylist)
+        private void ReadPlaylistTracks(iTunesApp iTunesApp, IITPlaylist libraryplaylist)
         {
             int index;
 
@@ -529,7 +529,7 @@ namespace Net.Teldelor.ITunesUtil
                 try
                 {
                     libraryplaylist = iTunesApp.LibraryPlaylist;
-                    ReadAllTracks2(iTunesApp, libraryplaylist);
+                    ReadPlaylistTracks(iTunesApp, libraryplaylist);
                 }
                 finally
                 {
@@ -836,7 +836,7 @@ namespace Net.Teldelor.ITunesUtil
             }
         }
 
-        public void RebulidTrackList()
+        public void RebuildTrackList()
         {
             CreateDupList();
         }
@@ -928,7 +928,7 @@ namespace Net.Teldelor.ITunesUtil
             }
 
             ClearModifiedList();
-            RebulidTrackList();
+            RebuildTrackList();
 
         }
 

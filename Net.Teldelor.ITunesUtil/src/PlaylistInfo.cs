@@ -16,9 +16,9 @@ namespace Net.Teldelor.ITunesUtil
             set { _title = value; }
         }
 
-        public PlaylistInfo(IITPlaylist _playlist)
+        public PlaylistInfo(IITPlaylist playlist)
         {
-            _title = _playlist.Name;
+            _title = playlist.Name;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Chutil.Tests
                 Assert.Equal(new[] { "haru-best.m4a,haru-live.wav,haru.mp3", "night.m4p,night.mp3" }, Library.Groups());
 
                 util.RemainMusic = remainMusic;
-                util.RebulidTrackList();
+                util.RebuildTrackList();
                 Assert.Equal(new[] { keptHaru, keptNight },
                     Library.Files(util.DupTrackList.Values.Cast<List<TrackInfo>>().Select(g => g[0])));
             });
@@ -54,7 +54,7 @@ namespace Chutil.Tests
                     Library.Track(7, "B", "x", "x", "3:00", "/m/g.mp3", "2008-01-01 00:00:00", 128));
                 ITunesUtil util = Library.Read();
                 typeof(ITunesUtil).GetProperty(flag).SetValue(util, true, null);
-                util.RebulidTrackList();
+                util.RebuildTrackList();
                 string all = "a.mp3,b.mp3,c.mp3,d.mp3,e.mp3,f.m4a";
                 Assert.Equal(new[] { leftOut == null ? all : all.Replace(leftOut + ",", "").Replace("," + leftOut, "") },
                     Library.Groups());

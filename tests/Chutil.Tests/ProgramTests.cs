@@ -104,7 +104,7 @@ namespace Chutil.Tests
             {
                 Start();
                 ITunesUtil.Instance.RemainMusic = remainMusic;
-                ITunesUtil.Instance.RebulidTrackList();
+                ITunesUtil.Instance.RebuildTrackList();
                 Ui.ClickNode("DupTrack");
                 MusicListDoc doc = Ui.Doc("重複トラック");
                 if (fromContextMenu)
