@@ -126,15 +126,14 @@ namespace Chutil
 
         private void SettingCompareInfo()
         {
-            ITunesUtil ituts = ITunesUtil.Instance;
-            ituts.CompareTitle      = _appConfig.CompareTitle;
-            ituts.CompareAlbum      = _appConfig.CompareAlbum;
-            ituts.CompareTime       = _appConfig.CompareTime;
-            ituts.CompareArtist     = _appConfig.CompareArtist;
-            ituts.CompareBitRate    = _appConfig.CompareBitRate;
-            ituts.CompareFileFormat = _appConfig.CompareFileFormat;
-            ituts.RemainMusic       = _appConfig.RemainMusic;
-            ituts.RecycleOption     = _appConfig.RecycleOption;
+            _iTunesUtil.CompareTitle      = _appConfig.CompareTitle;
+            _iTunesUtil.CompareAlbum      = _appConfig.CompareAlbum;
+            _iTunesUtil.CompareTime       = _appConfig.CompareTime;
+            _iTunesUtil.CompareArtist     = _appConfig.CompareArtist;
+            _iTunesUtil.CompareBitRate    = _appConfig.CompareBitRate;
+            _iTunesUtil.CompareFileFormat = _appConfig.CompareFileFormat;
+            _iTunesUtil.RemainMusic       = _appConfig.RemainMusic;
+            _iTunesUtil.RecycleOption     = _appConfig.RecycleOption;
         }
         
         /// <summary>トラックデータ読込</summary>
@@ -296,15 +295,14 @@ namespace Chutil
                 // assignments below mirror SettingCompareInfo, so keep the two in step.
                 dlg.WriteOption();
                 _appConfig = new AppConfig();
-                ITunesUtil ituts = ITunesUtil.Instance;
-                ituts.CompareTitle  = _appConfig.CompareTitle;
-                ituts.CompareAlbum  = _appConfig.CompareAlbum;
-                ituts.CompareTime   = _appConfig.CompareTime;
-                ituts.CompareBitRate = _appConfig.CompareBitRate;
-                ituts.CompareArtist = _appConfig.CompareArtist;
-                ituts.CompareFileFormat = _appConfig.CompareFileFormat;
-                ituts.RemainMusic   = _appConfig.RemainMusic;
-                ituts.RecycleOption = _appConfig.RecycleOption;
+                _iTunesUtil.CompareTitle  = _appConfig.CompareTitle;
+                _iTunesUtil.CompareAlbum  = _appConfig.CompareAlbum;
+                _iTunesUtil.CompareTime   = _appConfig.CompareTime;
+                _iTunesUtil.CompareBitRate = _appConfig.CompareBitRate;
+                _iTunesUtil.CompareArtist = _appConfig.CompareArtist;
+                _iTunesUtil.CompareFileFormat = _appConfig.CompareFileFormat;
+                _iTunesUtil.RemainMusic   = _appConfig.RemainMusic;
+                _iTunesUtil.RecycleOption = _appConfig.RecycleOption;
                 // メニュー表示更新
                 CreateScriptMenuItem();
                 // iTunesリスト更新

@@ -125,8 +125,6 @@ namespace Chutil {
         }
 
         private void MusicExplorer_Load(object sender, EventArgs e) {
-            ITunesUtil itutil = ITunesUtil.Instance;
-             MainForm main = MainForm.Instance;
             RefreshTreeView();
         }
 

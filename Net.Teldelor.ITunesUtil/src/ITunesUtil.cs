@@ -711,7 +711,7 @@ namespace Net.Teldelor.ITunesUtil
             {
                 for (int i = duplist.Count - 1; 0 <= i; i--)
                 {
-                    TrackInfo t = (TrackInfo)duplist[i];
+                    TrackInfo t = duplist[i];
                     if (track.PersistentIdHigh == t.PersistentIdHigh
                         && track.PersistentIdLow == t.PersistentIdLow)
                     {
@@ -830,10 +830,7 @@ namespace Net.Teldelor.ITunesUtil
                 System.GC.WaitForPendingFinalizers();
             }
 
-            {
-                EventArgs e = new EventArgs();
-                OnTrackDeleted(e);
-            }
+            OnTrackDeleted(new EventArgs());
         }
 
         public void RebuildTrackList()

@@ -194,9 +194,7 @@ namespace Net.Teldelor.ITunesUtil
 
         protected String CreateUniqId(int idHigh, int idLow)
         {
-            String uniqid = "";
-            uniqid = idHigh.ToString() + ":" + idLow.ToString();
-            return uniqid;
+            return idHigh.ToString() + ":" + idLow.ToString();
         }
     }
 }
