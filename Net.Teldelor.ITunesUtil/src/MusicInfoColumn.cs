@@ -8,14 +8,14 @@ namespace Net.Teldelor.ITunesUtil
         /// <summary>
         /// タイトル
         /// </summary>
-        Title = 0x01, // &h01
+        Title = 0x01,
         /// <summary>
         /// アーチスト
         /// </summary>
-        Artist = 0x02, // &h02
+        Artist = 0x02,
         /// <summary>
         /// アルバム
         /// </summary>
-        Album = 0x04  // &h04
+        Album = 0x04
     }
 }
