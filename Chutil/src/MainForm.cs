@@ -291,18 +291,10 @@ namespace Chutil
             
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                // Options are written first and then read back through a new AppConfig. The
-                // assignments below mirror SettingCompareInfo, so keep the two in step.
+                // Options are written first and then read back through a new AppConfig.
                 dlg.WriteOption();
                 _appConfig = new AppConfig();
-                _iTunesUtil.CompareTitle  = _appConfig.CompareTitle;
-                _iTunesUtil.CompareAlbum  = _appConfig.CompareAlbum;
-                _iTunesUtil.CompareTime   = _appConfig.CompareTime;
-                _iTunesUtil.CompareBitRate = _appConfig.CompareBitRate;
-                _iTunesUtil.CompareArtist = _appConfig.CompareArtist;
-                _iTunesUtil.CompareFileFormat = _appConfig.CompareFileFormat;
-                _iTunesUtil.RemainMusic   = _appConfig.RemainMusic;
-                _iTunesUtil.RecycleOption = _appConfig.RecycleOption;
+                SettingCompareInfo();
                 // メニュー表示更新
                 CreateScriptMenuItem();
                 // iTunesリスト更新
